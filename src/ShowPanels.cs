@@ -39,8 +39,6 @@ public class ShowPanels : MonoBehaviour
     /// </summary>
     public void ShowPanel8()
     {
-        // Hiding the menu directly means isMenuShown stays true, so the next ShowPanelMenu call
-        // only flips the flag back and the menu stays hidden until it is pressed again.
         panelMenu.gameObject.SetActive(false);
         panel8.gameObject.SetActive(true);
         panel6.gameObject.SetActive(false);
@@ -49,6 +47,7 @@ public class ShowPanels : MonoBehaviour
         panel3.gameObject.SetActive(false);
         panel5.gameObject.SetActive(false);
         panelMenu.gameObject.SetActive(false);
+        isMenuShown = false;
     }
 
     public void ShowPanel6()
@@ -61,6 +60,7 @@ public class ShowPanels : MonoBehaviour
         panel3.gameObject.SetActive(false);
         panel5.gameObject.SetActive(false);
         panelMenu.gameObject.SetActive(false);
+        isMenuShown = false;
     }
 
     public void ShowPanel4()
@@ -73,6 +73,7 @@ public class ShowPanels : MonoBehaviour
         panel3.gameObject.SetActive(false);
         panel5.gameObject.SetActive(false);
         panelMenu.gameObject.SetActive(false);
+        isMenuShown = false;
     }
 
     public void ShowPanel2()
@@ -85,6 +86,7 @@ public class ShowPanels : MonoBehaviour
         panel3.gameObject.SetActive(false);
         panel5.gameObject.SetActive(false);
         panelMenu.gameObject.SetActive(false);
+        isMenuShown = false;
     }
 
     /// <summary>
@@ -101,6 +103,7 @@ public class ShowPanels : MonoBehaviour
         panel3.gameObject.SetActive(true);
         panel5.gameObject.SetActive(false);
         panelMenu.gameObject.SetActive(false);
+        isMenuShown = false;
     }
 
     /// <summary>
@@ -116,6 +119,7 @@ public class ShowPanels : MonoBehaviour
         panel3.gameObject.SetActive(false);
         panel5.gameObject.SetActive(true);
         panelMenu.gameObject.SetActive(false);
+        isMenuShown = false;
     }
 
 }
