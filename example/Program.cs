@@ -50,13 +50,13 @@ public static class Program
     {
         var panel = new GameObject();
         panel.SetActive(false);
-        seats[panel] = Enumerable.Range(0, players).Select(seat => Player(new GameObject())).ToArray();
+        seats[panel] = Enumerable.Range(0, players).Select(seat => Player()).ToArray();
         return panel;
     }
 
-    static IncreaseDecrease Player(GameObject seat)
+    static IncreaseDecrease Player()
     {
-        var player = seat.AddComponent<IncreaseDecrease>();
+        var player = new GameObject().AddComponent<IncreaseDecrease>();
         player.lifeCounter = new Text { text = "40" };
         player.commanderDmgCounter = new Text { text = "0" };
         player.poisonCounter = new Text { text = "0" };
@@ -80,7 +80,8 @@ public static class Program
         object target = method.DeclaringType == typeof(Reset) ? reset : panels;
         if (words.Length == 2)
         {
-            var players = Shown() == null ? new IncreaseDecrease[0] : seats[Shown()];
+            var shown = Shown();
+            var players = shown == null ? new IncreaseDecrease[0] : seats[shown];
             int seat;
             if (!int.TryParse(words[1], out seat) || seat < 1 || seat > players.Length)
             {
